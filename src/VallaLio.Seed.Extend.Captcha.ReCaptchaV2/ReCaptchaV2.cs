@@ -17,8 +17,9 @@ namespace VallaLio.Seed.Captcha.ReCaptchaV2
                     string valid1 = values["PrivateKey"];
                     string valid2 = values["ReCaptchaResponse"];
                     string valid3 = values["UserHostAddress"];
+                    string url = values.ContainsKey("VerifyUrl") ? values["VerifyUrl"] : "https://www.google.com/recaptcha/api/siteverify";
 
-                    string jsonString = wc.DownloadString($@"https://www.google.com/recaptcha/api/siteverify?secret={valid1}&response={valid2}&remoteip={valid3}");
+                    string jsonString = wc.DownloadString($@"{url}?secret={valid1}&response={valid2}&remoteip={valid3}");
                     ReCaptchaV2 result = JsonConvert.DeserializeObject<ReCaptchaV2>(jsonString);
                     return result.Success;
                 }
