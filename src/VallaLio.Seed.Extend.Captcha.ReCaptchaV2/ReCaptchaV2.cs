@@ -14,12 +14,12 @@ namespace VallaLio.Seed.Captcha.ReCaptchaV2
             {
                 try
                 {
-                    string valid1 = values["PrivateKey"];
-                    string valid2 = values["ReCaptchaResponse"];
-                    string valid3 = values["UserHostAddress"];
+                    string secret = values["PrivateKey"];
+                    string response = values["ReCaptchaResponse"];
+                    string remoteIp = values["UserHostAddress"];
                     string url = values.ContainsKey("VerifyUrl") ? values["VerifyUrl"] : "https://www.google.com/recaptcha/api/siteverify";
 
-                    string jsonString = wc.DownloadString($@"{url}?secret={valid1}&response={valid2}&remoteip={valid3}");
+                    string jsonString = wc.DownloadString($@"{url}?secret={secret}&response={response}&remoteip={remoteIp}");
                     ReCaptchaV2 result = JsonConvert.DeserializeObject<ReCaptchaV2>(jsonString);
                     return result.Success;
                 }
